@@ -375,7 +375,7 @@ namespace com.dravavan {
 
 				// Reapplies the current scale at the new dimensions, and the video overlays are
 				// closed because their sizes are stale.
-				UpdateScale (ViewScaler.Scale, -1, -1, true);
+				UpdateScale (1, -1, -1, true);
 				MenuHandler.HideMenusWithVideos ();
 			}
 		}
@@ -412,7 +412,7 @@ namespace com.dravavan {
 			MenuHandler.IsEnabled = true;
 
 			// Reapplies the stored scale so the view matches it once the chooser closes.
-			UpdateScale (ViewScaler.Scale, -1, -1, true);
+			UpdateScale (1, -1, -1, true);
 		}
 
 		public void SetLanguage(string lang) {
@@ -453,6 +453,7 @@ namespace com.dravavan {
 			this.TheVideoView.SetBackgroundColor (Color.Transparent);
 
 			this.TheVideoView.MediaPlayer.Prepared += this.OnPrepared;
+			this.TheVideoView.MediaPlayer.Error += this.OnError;
 		}
 
 		private void OnError(object sender, MediaPlayer.ErrorEventArgs e) {

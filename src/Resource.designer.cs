@@ -24,6 +24,9 @@ namespace com.dravavan {
 			// aapt resource value: 0x7f040001
 			public const int popup_slide = 2130968577;
 			
+			// aapt resource value: 0x7f040002
+			public const int fadein = 2130968578;
+			
 			static Animation() {
 				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
 			}
@@ -188,6 +191,18 @@ namespace com.dravavan {
 			// aapt resource value: 0x7f02002f
 			public const int vein_pulse_7 = 2130837551;
 			
+			// aapt resource value: 0x7f020030
+			public const int button_marker = 2130837552;
+			
+			// aapt resource value: 0x7f020031
+			public const int flag = 2130837553;
+			
+			// aapt resource value: 0x7f020032
+			public const int hq_animated = 2130837554;
+			
+			// aapt resource value: 0x7f020033
+			public const int vorvenenbutton_golf = 2130837555;
+			
 			static Drawable() {
 				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
 			}
@@ -336,6 +351,105 @@ namespace com.dravavan {
 			// aapt resource value: 0x7f06000a
 			public const int view1 = 2131099658;
 			
+			// aapt resource value: 0x7f06002e
+			public const int btnChineseLang = 2131099694;
+			
+			// aapt resource value: 0x7f06002f
+			public const int btnEnglishLang = 2131099695;
+			
+			// aapt resource value: 0x7f060030
+			public const int btnFrenchLang = 2131099696;
+			
+			// aapt resource value: 0x7f060031
+			public const int btnGermanLang = 2131099697;
+			
+			// aapt resource value: 0x7f060032
+			public const int btnItalianLang = 2131099698;
+			
+			// aapt resource value: 0x7f060033
+			public const int btnKoreanLang = 2131099699;
+			
+			// aapt resource value: 0x7f060034
+			public const int btnPortugeseLang = 2131099700;
+			
+			// aapt resource value: 0x7f060035
+			public const int btnRussianLang = 2131099701;
+			
+			// aapt resource value: 0x7f060036
+			public const int btnSpanishLang = 2131099702;
+			
+			// aapt resource value: 0x7f060037
+			public const int buttonFullscreenResize = 2131099703;
+			
+			// aapt resource value: 0x7f060038
+			public const int buttonVeinsResize = 2131099704;
+			
+			// aapt resource value: 0x7f060039
+			public const int centerImage = 2131099705;
+			
+			// aapt resource value: 0x7f06003a
+			public const int contentFrame = 2131099706;
+			
+			// aapt resource value: 0x7f06003b
+			public const int frame = 2131099707;
+			
+			// aapt resource value: 0x7f06003c
+			public const int languageChooser = 2131099708;
+			
+			// aapt resource value: 0x7f06003d
+			public const int logo = 2131099709;
+			
+			// aapt resource value: 0x7f06003e
+			public const int menuLabelDiseases = 2131099710;
+			
+			// aapt resource value: 0x7f06003f
+			public const int menuLabelFullscreenResize = 2131099711;
+			
+			// aapt resource value: 0x7f060040
+			public const int menuLabelLanguage = 2131099712;
+			
+			// aapt resource value: 0x7f060041
+			public const int menuLabelStockings = 2131099713;
+			
+			// aapt resource value: 0x7f060042
+			public const int menuLabelVeinsResize = 2131099714;
+			
+			// aapt resource value: 0x7f060043
+			public const int popupInfoBody = 2131099715;
+			
+			// aapt resource value: 0x7f060044
+			public const int popupInfoFootNote = 2131099716;
+			
+			// aapt resource value: 0x7f060045
+			public const int popupInfoTitle = 2131099717;
+			
+			// aapt resource value: 0x7f060046
+			public const int popupVideo = 2131099718;
+			
+			// aapt resource value: 0x7f060047
+			public const int popupVideoClose = 2131099719;
+			
+			// aapt resource value: 0x7f060048
+			public const int popupVideoInfo = 2131099720;
+			
+			// aapt resource value: 0x7f060049
+			public const int popupVideoProgress = 2131099721;
+			
+			// aapt resource value: 0x7f06004a
+			public const int popupVideoRestart = 2131099722;
+			
+			// aapt resource value: 0x7f06004b
+			public const int popupVideoTitle = 2131099723;
+			
+			// aapt resource value: 0x7f06004c
+			public const int topLevelFrame = 2131099724;
+			
+			// aapt resource value: 0x7f06004d
+			public const int videoBg = 2131099725;
+			
+			// aapt resource value: 0x7f06004e
+			public const int videoTexture = 2131099726;
+			
 			static Id() {
 				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
 			}
@@ -350,7 +464,7 @@ namespace com.dravavan {
 			public const int body = 2130903040;
 			
 			// aapt resource value: 0x7f030001
-			public const int language_chooser = 2130903041;
+			public const int LanguageChooser = 2130903041;
 			
 			// aapt resource value: 0x7f030002
 			public const int Main = 2130903042;
@@ -387,10 +501,10 @@ namespace com.dravavan {
 			public const int blood_animated = 2131034114;
 			
 			// aapt resource value: 0x7f050003
-			public const int Edema = 2131034115;
+			public const int VideoBG146 = 2131034115;
 			
 			// aapt resource value: 0x7f050004
-			public const int Spider_veins = 2131034116;
+			public const int VideoBG142 = 2131034116;
 			
 			// aapt resource value: 0x7f050005
 			public const int Stocking25p = 2131034117;
@@ -402,13 +516,28 @@ namespace com.dravavan {
 			public const int Stockings = 2131034119;
 			
 			// aapt resource value: 0x7f050008
-			public const int Thrombosis = 2131034120;
+			public const int VideoBG140 = 2131034120;
 			
 			// aapt resource value: 0x7f050009
-			public const int Ulcer = 2131034121;
+			public const int VideoBG147 = 2131034121;
 			
 			// aapt resource value: 0x7f05000a
-			public const int Varices = 2131034122;
+			public const int VideoBG144 = 2131034122;
+			
+			// aapt resource value: 0x7f05000b
+			public const int date_background_full_hd = 2131034123;
+			
+			// aapt resource value: 0x7f05000c
+			public const int date_background_hd = 2131034124;
+			
+			// aapt resource value: 0x7f05000d
+			public const int icon_bein = 2131034125;
+			
+			// aapt resource value: 0x7f05000e
+			public const int VideoBG149a = 2131034126;
+			
+			// aapt resource value: 0x7f05000f
+			public const int VideoBG149b = 2131034127;
 			
 			static Raw() {
 				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
@@ -1251,6 +1380,33 @@ namespace com.dravavan {
 			// aapt resource value: 0x7f0700d3
 			public const int infobase_vein_title_7_ru = 2131165395;
 			
+			// aapt resource value: 0x7f070115
+			public const int infobase_disease_info_footnote_6_cn = 2131165461;
+			
+			// aapt resource value: 0x7f070116
+			public const int infobase_disease_info_footnote_6_de = 2131165462;
+			
+			// aapt resource value: 0x7f070117
+			public const int infobase_disease_info_footnote_6_en = 2131165463;
+			
+			// aapt resource value: 0x7f070118
+			public const int infobase_disease_info_footnote_6_es = 2131165464;
+			
+			// aapt resource value: 0x7f070119
+			public const int infobase_disease_info_footnote_6_fr = 2131165465;
+			
+			// aapt resource value: 0x7f07011a
+			public const int infobase_disease_info_footnote_6_it = 2131165466;
+			
+			// aapt resource value: 0x7f07011b
+			public const int infobase_disease_info_footnote_6_ko = 2131165467;
+			
+			// aapt resource value: 0x7f07011c
+			public const int infobase_disease_info_footnote_6_po = 2131165468;
+			
+			// aapt resource value: 0x7f07011d
+			public const int infobase_disease_info_footnote_6_ru = 2131165469;
+			
 			static String() {
 				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
 			}
@@ -1293,6 +1449,9 @@ namespace com.dravavan {
 			
 			// aapt resource value: 0x7f080005
 			public const int popup_window_title = 2131230725;
+			
+			// aapt resource value: 0x7f08000b
+			public const int FlagStyle = 2131230731;
 			
 			static Style() {
 				global::Android.Runtime.ResourceIdManager.UpdateIdValues();

@@ -179,8 +179,7 @@ namespace com.dravavan.menu {
 			if (!IsEnabled)
 				return;
 
-			// Logged as "resize" even though this toggles the veins popup.
-			OnMenu(sender, e, "resize");
+			OnMenu(sender, e, "veins");
 			ToggleVeinsPopup ();
 		}
 

@@ -224,7 +224,7 @@ namespace com.dravavan.menu
 			// later remeasures use the registered action.
 			var lp = RemeasureActions [lineView] (DesignWidth, DesignHeight);
 			lp.AddRule (LayoutRules.CenterHorizontal);
-			lp.AddRule(button.Config.DistFromCenterFractionRatioLine < 0 ? LayoutRules.LeftOf : LayoutRules.RightOf, Resource.Id.bg_layout);
+			lp.AddRule(button.Config.DistFromCenterFractionRatioLine < 0 ? LayoutRules.LeftOf : LayoutRules.RightOf, Resource.Id.centerImage);
 			lp.AddRule (LayoutRules.AlignParentBottom);
 			lineView.LayoutParameters = lp;
 			lineView.SetBackgroundColor (G.BlueDesignColor);

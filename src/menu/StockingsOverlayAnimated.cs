@@ -32,7 +32,7 @@ namespace com.dravavan.menu
 				// against 1920.
 				lp.LeftMargin = (int)(DesignHeight * RatioForValue(3840, offset * 2));
 				lp.AddRule( LayoutRules.CenterHorizontal);
-				lp.AddRule( LayoutRules.RightOf, Resource.Id.bg_layout );
+				lp.AddRule( LayoutRules.RightOf, Resource.Id.centerImage );
 				lp.AddRule( LayoutRules.AlignParentBottom );
 			}, true);
 			// The margin is applied again on every remeasure, because the wrapped action alone

@@ -39,7 +39,7 @@ namespace com.dravavan.menu
 				int offset = -10; // in pixels
 				lp.LeftMargin = (int)(DesignHeight * RatioForValue(3840, offset * 2));
 				lp.AddRule( LayoutRules.CenterHorizontal);
-				lp.AddRule( LayoutRules.RightOf, Resource.Id.bg_layout );
+				lp.AddRule( LayoutRules.RightOf, Resource.Id.centerImage );
 			}, true);
 		}
 

@@ -11,7 +11,6 @@ using Android.Views.Animations;
 using Android.Widget;
 
 using com.dravavan.controls;
-using com.dravavan.service;
 using com.dravavan;
 
 namespace com.dravavan.menu
