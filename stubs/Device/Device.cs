@@ -6,6 +6,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Runtime.Loader;
 using System.Text;
 using Android.App;
 using Android.Content.PM;
@@ -33,8 +34,9 @@ namespace StandIn {
 
 		public void Launch () {
 			Log.Out = output;
-			var app = Assembly.Load ("Dravavan");
-			ActivityThread.Launch (app, appDir ?? Path.GetDirectoryName (app.Location), width, height, density);
+			// each launch is a new process: the app is loaded anew, with its statics
+			var app = new AssemblyLoadContext (null).LoadFromAssemblyPath (Path.Combine (AppContext.BaseDirectory, "Dravavan.dll"));
+			ActivityThread.Launch (app, appDir ?? AppContext.BaseDirectory, width, height, density);
 			Looper.Main.Advance (0);
 		}
 

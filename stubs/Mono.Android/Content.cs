@@ -262,8 +262,7 @@ namespace Android.App {
 		internal static Activity Current;
 
 		/// <summary>
-		/// Starts the app in a new process, so its statics are set anew, with its
-		/// [Activity(MainLauncher = true)].
+		/// Starts the app with its [Activity(MainLauncher = true)].
 		/// </summary>
 		internal static void Launch (Assembly app, string dir, int width, int height, float density) {
 			Looper.Main = new Looper ();
@@ -271,8 +270,6 @@ namespace Android.App {
 			(Width, Height, Current) = (width, height, null);
 			Resources.App = new Resources (app, dir, density);
 			Application.Context = new Application ();
-			foreach (var type in app.GetTypes ().Where (t => !t.ContainsGenericParameters))
-				type.TypeInitializer?.Invoke (null, null);
 			Start (app.GetTypes ().Single (t => t.GetCustomAttribute<ActivityAttribute> ()?.MainLauncher == true));
 		}
 
