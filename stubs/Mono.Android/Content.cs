@@ -70,7 +70,6 @@ namespace Android.Content.PM {
 
 	[Flags]
 	public enum PackageInfoFlags {
-		Activities = 1,
 	}
 
 	public class PackageInfo : Java.Lang.Object {
@@ -88,7 +87,6 @@ namespace Android.Content.PM {
 
 namespace Android.Content.Res {
 	public enum Orientation {
-		Undefined = 0,
 		Portrait = 1,
 		Landscape = 2,
 	}

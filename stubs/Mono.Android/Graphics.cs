@@ -20,20 +20,13 @@ namespace Android.Graphics {
 
 	public enum TypefaceStyle {
 		Normal = 0,
-		Bold = 1,
 	}
 
 	public class Typeface : Java.Lang.Object {
-		internal readonly string Name;
-
-		Typeface (string name) {
-			Name = name;
-		}
-
-		public static Typeface SansSerif { get; } = new Typeface ("sans-serif");
+		public static Typeface SansSerif { get; } = new Typeface ();
 
 		public static Typeface CreateFromAsset (AssetManager mgr, string path) =>
-			File.Exists (mgr.PathOf (path)) ? new Typeface (path) : throw new IOException ("Font asset not found " + path);
+			File.Exists (mgr.PathOf (path)) ? new Typeface () : throw new IOException ("Font asset not found " + path);
 	}
 
 	public class Paint : Java.Lang.Object {
