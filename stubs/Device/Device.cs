@@ -22,7 +22,7 @@ namespace StandIn {
 		readonly TextWriter output;
 		readonly float density;
 		readonly string appDir;
-		int width, height;
+		readonly int width, height;
 		readonly List<View> numbered = new List<View> ();
 
 		/// <summary>
@@ -166,11 +166,10 @@ namespace StandIn {
 		/// anew.
 		/// </summary>
 		void Rotate (Activity activity) {
-			(width, height) = (height, width);
-			(ActivityThread.Width, ActivityThread.Height) = (width, height);
+			(ActivityThread.Width, ActivityThread.Height) = (ActivityThread.Height, ActivityThread.Width);
 			var declared = activity.GetType ().GetCustomAttribute<ActivityAttribute> ()?.ConfigurationChanges ?? 0;
 			if (declared.HasFlag (ConfigChanges.Orientation))
-				activity.OnConfigurationChanged (new Configuration { Orientation = height > width ? Orientation.Portrait : Orientation.Landscape });
+				activity.OnConfigurationChanged (new Configuration { Orientation = ActivityThread.Height > ActivityThread.Width ? Orientation.Portrait : Orientation.Landscape });
 			else
 				ActivityThread.Start (activity.GetType ());
 			ActivityThread.Current.Window.Decor.RequestLayout ();
