@@ -55,9 +55,8 @@ namespace com.dravavan
 		{ 
 			get
 			{
-				// The margin is already converted with ToDip and is converted again after the zoom
-				// correction.
-				return CorrectZoom(IsPortrait ? _vfMarginPortrait : _vfMarginLandscape).ToDip(); 
+				// The margin is already converted with ToDip.
+				return CorrectZoom(IsPortrait ? _vfMarginPortrait : _vfMarginLandscape); 
 			}
 		}
 

@@ -81,6 +81,9 @@ namespace com.dravavan
 					mTargetState = STATE_IDLE;
 				} catch (Exception e) {
 					Log.Debug ("Error", e.ToString ());
+					// A player that can't be stopped is still released.
+					mMediaPlayer.Release ();
+					mMediaPlayer = null;
 					mCurrentState = STATE_ERROR;
 					mTargetState = STATE_ERROR;
 				}
@@ -112,6 +115,10 @@ namespace com.dravavan
 				mTextureView.KeepScreenOn = true ;
 				mTextureView.SurfaceTextureListener = this;
 				//triggers start
+				// A surface that is already available gets no new callback, so it is used at once.
+				if (mTextureView.IsAvailable) {
+					OnSurfaceTextureAvailable (mTextureView.SurfaceTexture, mTextureView.Width, mTextureView.Height);
+				}
 			}catch (Exception e) {
 				Log.Debug("Error", e.ToString());
 			}
@@ -238,13 +245,15 @@ namespace com.dravavan
 		}
 
 		/// <summary>
-		/// Playback starts as soon as preparing ends, whatever the target state.
+		/// Playback starts as soon as preparing ends, unless it was paused while preparing.
 		/// </summary>
 		public void OnPrepared(MediaPlayer mp)
 		{
 			mCurrentState = STATE_PREPARED;
 			Log.Debug ("mp", "mp prepared");
-			mMediaPlayer.Start();
+			if (mTargetState == STATE_PLAYING) {
+				mMediaPlayer.Start();
+			}
 
 		}
 

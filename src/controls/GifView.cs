@@ -63,7 +63,7 @@ namespace com.dravavan.controls
 
             long _UpTime = SystemClock.UptimeMillis();
             // The first drawn frame fixes the start time; later frames use the elapsed time modulo
-            // the duration to loop.
+            // the duration to loop. A GIF that is not animated has no duration and stays at 0.
             if (MovieStart == 0)
             {
                 MovieStart = _UpTime;
@@ -71,7 +71,7 @@ namespace com.dravavan.controls
 
             if (TheMovie != null)
             {
-                int _CurTime = (int) ((_UpTime - MovieStart)%TheMovie.Duration());
+                int _CurTime = TheMovie.Duration() > 0 ? (int) ((_UpTime - MovieStart)%TheMovie.Duration()) : 0;
 
                 TheMovie.SetTime(_CurTime);
                 DrawResized(canvas);

@@ -235,8 +235,8 @@ namespace com.dravavan.controls
             private void OnManualProgressChangeEnd(object sender, SeekBar.StopTrackingTouchEventArgs e)
             {
                 // Progress is a percentage, e.g. 40% of a 60000 ms video gives 24000 ms; until
-                // OnPrepared sets Duration it is int.MaxValue, and the product can overflow.
-                var position = e.SeekBar.Progress * this.Duration / 100;
+                // OnPrepared sets Duration it is int.MaxValue, so the product is taken as a long.
+                var position = (int) ((long) e.SeekBar.Progress * this.Duration / 100);
                 VideoView.MediaPlayer.SeekTo(position);
                 ResumeVideo();
                 IsSeeking = false;
@@ -358,7 +358,7 @@ namespace com.dravavan.controls
                 }
                 if (IsSeeking)
                 {
-                    var position = ProgressBar.Progress * this.Duration / 100;
+                    var position = (int) ((long) ProgressBar.Progress * this.Duration / 100);
                     VideoView.MediaPlayer.SeekTo(position);
                     RescheduleTrack();
                     return;

@@ -67,23 +67,23 @@ namespace com.dravavan.menu
 		/// </summary>
 		public void OnButton1(PopupButton b)
 		{	OnClick(b, "d1");
-			ShowVideoPopup(2131034120);
+			ShowVideoPopup(Resource.Raw.VideoBG140);
 		}
 		public void OnButton2(PopupButton b)
 		{	OnClick(b, "d2");
-			ShowVideoPopup(2131034116);
+			ShowVideoPopup(Resource.Raw.VideoBG142);
 		}
 		public void OnButton3(PopupButton b)
 		{	OnClick(b, "d3");			
-			ShowVideoPopup(2131034122);
+			ShowVideoPopup(Resource.Raw.VideoBG144);
 		}
 		public void OnButton4(PopupButton b)
 		{	OnClick(b, "d4");			
-			ShowVideoPopup(2131034115);
+			ShowVideoPopup(Resource.Raw.VideoBG146);
 		}
 		public void OnButton5(PopupButton b)
 		{	OnClick(b, "d5");
-			ShowVideoPopup(2131034121);
+			ShowVideoPopup(Resource.Raw.VideoBG147);
 		}
 		public void OnClick(PopupButton b, string id)
 		{	Android.Util.Log.Info("Button_BUTTON", "Clicked {0}", id);

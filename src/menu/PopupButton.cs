@@ -87,7 +87,8 @@ namespace com.dravavan.menu
 		}
 
 		private Animation GetPulseAnimation () {
-			// One 600 ms cycle: fade in over 0-300 ms, then fade out over 300-600 ms.
+			// One 600 ms cycle: fade in over 0-300 ms, then fade out over 300-600 ms. The set's
+			// duration is given to each part.
 			AlphaAnimation fadeIn = new AlphaAnimation (0, 1);
 			fadeIn.Duration = 300;
 			AlphaAnimation fadeOut = new AlphaAnimation (1, 0);
@@ -95,7 +96,7 @@ namespace com.dravavan.menu
 			fadeOut.StartOffset = 300;
 			AnimationSet pulsateAnimation = new AnimationSet (true);
 			pulsateAnimation.SetInterpolator(Context, Android.Resource.Animation.LinearInterpolator);
-			pulsateAnimation.Duration = 600;
+			pulsateAnimation.Duration = 300;
 			pulsateAnimation.AddAnimation (fadeIn);
 			pulsateAnimation.AddAnimation (fadeOut);
 			return pulsateAnimation;

@@ -464,6 +464,10 @@ namespace Android.Views {
 
 		public ISurfaceTextureListener SurfaceTextureListener { get; set; }
 
+		public bool IsAvailable => surface != null;
+
+		public SurfaceTexture SurfaceTexture => surface;
+
 		/// <summary>
 		/// Once attached, laid out and given a listener, the view has its surface.
 		/// </summary>

@@ -15,9 +15,23 @@ namespace Dravavan.Tests {
 		readonly StringWriter output = new StringWriter ();
 		readonly Device device;
 
-		public App (string appDir = null) {
-			device = new Device (output, appDir: appDir);
+		public App (string appDir = null, float density = 1) {
+			device = new Device (output, density: density, appDir: appDir);
 			device.Launch ();
+		}
+
+		/// <summary>
+		/// A copy of the app's files in which the file at that path holds content.
+		/// </summary>
+		public static string DirWith (string path, byte[] content) {
+			var dir = Directory.CreateTempSubdirectory ().FullName;
+			foreach (var file in Directory.GetFiles (System.AppContext.BaseDirectory, "*", SearchOption.AllDirectories)) {
+				var copy = Path.Combine (dir, Path.GetRelativePath (System.AppContext.BaseDirectory, file));
+				Directory.CreateDirectory (Path.GetDirectoryName (copy));
+				File.Copy (file, copy);
+			}
+			File.WriteAllBytes (Path.Combine (dir, path), content);
+			return dir;
 		}
 
 		public string Log => output.ToString ();

@@ -66,6 +66,16 @@ namespace Dravavan.Tests {
 		}
 
 		[Fact]
+		public void TheStockingsOverlayShowsAGifThatIsNotAnimated () {
+			// GIF89a, 1x1, a two-colour table, one image and the trailer
+			var gif = new byte[] { 0x47, 0x49, 0x46, 0x38, 0x39, 0x61, 1, 0, 1, 0, 0x80, 0, 0, 0, 0, 0, 255, 255, 255,
+				0x2C, 0, 0, 0, 0, 1, 0, 1, 0, 0, 2, 2, 0x44, 1, 0, 0x3B };
+			var app = new App (App.DirWith ("Resources/raw/icon_bein.gif", gif)).English ();
+			app.Run ("tap buttonStockings", "wait 500");
+			Assert.Single (app.Views ("GifView"));
+		}
+
+		[Fact]
 		public void ResetViewBringsTheFrameBackToItsStartingSizeAndMargins () {
 			var app = new App ();
 			app.Run ("wait 500");

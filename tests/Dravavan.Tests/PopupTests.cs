@@ -1,4 +1,5 @@
 using System.Linq;
+using Android.Media;
 using Xunit;
 
 namespace Dravavan.Tests {
@@ -9,8 +10,8 @@ namespace Dravavan.Tests {
 		/// <summary>
 		/// English, with the first disease's popup open, or the stockings one, for 500 ms.
 		/// </summary>
-		static App Popup (bool stockings) {
-			var app = new App ().English ();
+		static App Popup (bool stockings, App app = null) {
+			app = (app ?? new App ()).English ();
 			if (stockings) {
 				app.Run ("tap buttonStockings");
 			} else {
@@ -80,6 +81,21 @@ namespace Dravavan.Tests {
 			Assert.Contains ("text=\"Lymphoedema\"", app.View ("popupInfoTitle"));
 			Assert.Contains ("text=\"Compression for lymphoedema is fitted by a specialist.\"", app.View ("popupInfoFootNote"));
 			Assert.DoesNotContain (" gone", app.View ("popupInfoFootNote"));
+		}
+
+		[Fact]
+		public void TheFrameKeepsItsMarginOf20dpOnADenserScreen () {
+			var app = Popup (false, new App (density: 2));
+			Assert.Contains (" margins=40,", app.Views ("LinearLayout").Last ());
+		}
+
+		[Fact]
+		public void CloseReleasesAPlayerThatFailedOnItsVideo () {
+			var app = Popup (false, new App (App.DirWith ("Resources/raw/VideoBG140.mp4", new byte[] { 1, 2, 3 })));
+			Assert.Contains ("video=error", app.View ("popupVideo"));
+			app.Run ("tap popupVideoClose");
+			Assert.Empty (app.Views ("PopupVideoFrame"));
+			Assert.Single (MediaPlayer.Live);
 		}
 
 		[Fact]

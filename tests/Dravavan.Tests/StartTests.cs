@@ -1,5 +1,5 @@
-using System.IO;
 using System.Linq;
+using System.Text;
 using Xunit;
 
 namespace Dravavan.Tests {
@@ -25,14 +25,7 @@ namespace Dravavan.Tests {
 
 		[Fact]
 		public void ABackgroundVideoThatIsNotAnMp4IsLoggedAndTheAppStillStarts () {
-			var dir = Directory.CreateTempSubdirectory ().FullName;
-			foreach (var file in Directory.GetFiles (System.AppContext.BaseDirectory, "*", SearchOption.AllDirectories)) {
-				var copy = Path.Combine (dir, Path.GetRelativePath (System.AppContext.BaseDirectory, file));
-				Directory.CreateDirectory (Path.GetDirectoryName (copy));
-				File.Copy (file, copy);
-			}
-			File.WriteAllText (Path.Combine (dir, "Resources", "raw", "date_background_hd.mp4"), "not a video");
-			var app = new App (dir);
+			var app = new App (App.DirWith ("Resources/raw/date_background_hd.mp4", Encoding.ASCII.GetBytes ("not a video")));
 			app.Run ("wait 1000");
 			Assert.Contains ("W/VIDEO: unable to play video. Reason: Unknown.", app.Log);
 			Assert.Contains ("video=error", app.View ("videoTexture"));
