@@ -48,31 +48,31 @@ namespace com.dravavan.menu
 			lstReturn.Add (NewButtonConfigEx (count++, //0
 								true,
 								-CenterRelativeLayout.RatioForValue (1920, 35), 
-								OnVeins1, true, StringResolver.TitleForVein(ParentActivity, 1, null), 2130837545));
+								OnVeins1, true, StringResolver.TitleForVein(ParentActivity, 1, null), Resource.Drawable.vein_pulse_1));
 			lstReturn.Add (NewButtonConfigEx (count++, //1
 								true,
 								-CenterRelativeLayout.RatioForValue (1920, 57),
-								OnVeins2, true, StringResolver.TitleForVein(ParentActivity, 2, null), 2130837546));
+								OnVeins2, true, StringResolver.TitleForVein(ParentActivity, 2, null), Resource.Drawable.vein_pulse_2));
 			lstReturn.Add (NewButtonConfigEx (count++, //2
 								true,
 								-CenterRelativeLayout.RatioForValue (1920, 103),
-								OnVeins3, true, StringResolver.TitleForVein(ParentActivity, 3, null), 2130837547));
+								OnVeins3, true, StringResolver.TitleForVein(ParentActivity, 3, null), Resource.Drawable.vein_pulse_3));
 			lstReturn.Add (NewButtonConfigEx (count++, //3
 								true,
 								-CenterRelativeLayout.RatioForValue (1920, 64),
-								OnVeins4, true, StringResolver.TitleForVein(ParentActivity, 4, null), 2130837548));
+								OnVeins4, true, StringResolver.TitleForVein(ParentActivity, 4, null), Resource.Drawable.vein_pulse_4));
 			lstReturn.Add (NewButtonConfigEx (count++, //4
 								true,
 								-CenterRelativeLayout.RatioForValue (1920, 100),
-								OnVeins5, true, StringResolver.TitleForVein(ParentActivity, 5, null), 2130837549));
+								OnVeins5, true, StringResolver.TitleForVein(ParentActivity, 5, null), Resource.Drawable.vein_pulse_5));
 			lstReturn.Add (NewButtonConfigEx (count++, //5
 								true,
 								-CenterRelativeLayout.RatioForValue (1920, 84),
-								OnVeins6, true, StringResolver.TitleForVein(ParentActivity, 6, null), 2130837550));
+								OnVeins6, true, StringResolver.TitleForVein(ParentActivity, 6, null), Resource.Drawable.vein_pulse_6));
 			lstReturn.Add (NewButtonConfigEx (count++, //6
 								true,
 								-CenterRelativeLayout.RatioForValue (1920, 58),
-								OnVeins7, true, StringResolver.TitleForVein(ParentActivity, 7, null), 2130837551));
+								OnVeins7, true, StringResolver.TitleForVein(ParentActivity, 7, null), Resource.Drawable.vein_pulse_7));
 			return lstReturn;
 		}
 
