@@ -457,7 +457,6 @@ namespace com.dravavan {
 		}
 
 		private void OnError(object sender, MediaPlayer.ErrorEventArgs e) {
-			 var player = e.Mp;
 			Log.Warn ("VIDEO", "unable to play video. Reason: {0}. Extra: {1}.", e.What, e.Extra);
 		}
 

@@ -52,7 +52,7 @@ namespace com.dravavan
 			mTextureView.RequestFocus();
 
 			// A scale only just above 1 changes nothing visible on the view.
-			mTextureView.ScaleX = (float)1.00001;
+			mTextureView.ScaleX = 1.00001f;
 
 			mCurrentState = STATE_IDLE;
 			mTargetState = STATE_IDLE;

@@ -57,8 +57,8 @@ namespace com.dravavan.controls
             this.DesignHeight = isDip ? height : height.ToDip();
             this.DesignWidth = isDip ? width : width.ToDip();
             this.IsDip = isDip;
-            // Fills the parent in both directions (-1 is MatchParent).
-            this.LayoutParameters = new LayoutParams(new ViewGroup.LayoutParams(-1, -1){Width = -1, Height = -1});
+            // Fills the parent in both directions.
+            this.LayoutParameters = new LayoutParams(new ViewGroup.LayoutParams(LayoutParams.MatchParent, LayoutParams.MatchParent));
             Init(context, args);
         }
 
@@ -145,13 +145,11 @@ namespace com.dravavan.controls
             var isLeft = fractionFromCenterX < 0;
             var h = absH > 0 ? absH.ToDip() : (int) (fullH*fractionH);
             var w = absW > 0 ? absW.ToDip() : (int) (fullH*fractionW);
-            var margin = (int) (fullH*(1f - fractionY));
+            var bottomMargin = (int) (fullH*(1f - fractionY));
             var areaW = (int) (fullH*fractionFromCenterX);
-            var bottomMargin = margin;
             var rightMargin = isLeft ? -areaW : 0;
             var leftMargin = !isLeft ? areaW : 0;
-            var sLayoutParams = new LayoutParams(w, h) { BottomMargin = bottomMargin, RightMargin = rightMargin, LeftMargin = leftMargin, AlignWithParent = true };
-            return sLayoutParams;
+            return new LayoutParams(w, h) { BottomMargin = bottomMargin, RightMargin = rightMargin, LeftMargin = leftMargin, AlignWithParent = true };
         }
 
         /// <summary>

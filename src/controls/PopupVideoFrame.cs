@@ -37,10 +37,9 @@ namespace com.dravavan.controls
                 {
                     // Created lazily under a lock shared by all instances, since PrepareVideo asks
                     // for it from the constructor.
-                    object mutex = _mutex;
                     if (_video == null)
                     {
-                        lock (mutex)
+                        lock (_mutex)
                         {
                             if (_video == null)
                             {
@@ -184,8 +183,7 @@ namespace com.dravavan.controls
             /// </summary>
             private void HideInfoPopup()
             {
-                var mutex = _mutex;
-                lock (mutex)
+                lock (_mutex)
                 {
                     if (InfoPopup == null)
                     {
@@ -201,8 +199,7 @@ namespace com.dravavan.controls
                 var textView = StringResolver.InfoTitleForVideo(ParentActivity, VideoResourceId);
                 var textViewBody = StringResolver.InfoTextFormattedForVideo(ParentActivity, VideoResourceId);
                 var footnoteResId = StringResolver.InfoFootNoteForVideo(ParentActivity, VideoResourceId);
-                var mutex = _mutex;
-                lock (mutex)
+                lock (_mutex)
                 {
                     if (InfoPopup == null)
                     {
@@ -262,7 +259,7 @@ namespace com.dravavan.controls
                     this.IsActive = false;
                     if (VideoView != null && VideoView.Parent is ViewGroup)
                     {
-                        ((VideoView.Parent) as ViewGroup).RemoveView(VideoView);
+                        (VideoView.Parent as ViewGroup).RemoveView(VideoView);
                     }
                     HideInfoPopup();
                     ParentActivity.EnableMenus();

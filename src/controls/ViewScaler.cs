@@ -41,8 +41,7 @@ namespace com.dravavan.controls
 
 		public void ApplyMove(View v, float dx, float dy, bool mustPersist = false)
 		{
-			var lp = v.LayoutParameters;
-			var mlp = lp as ViewGroup.MarginLayoutParams;
+			var mlp = v.LayoutParameters as ViewGroup.MarginLayoutParams;
 			if (mlp != null) {
 				// The bottom margin stores the negated Y offset, so a positive dy moves the view
 				// by a negative bottom margin.
@@ -73,8 +72,7 @@ namespace com.dravavan.controls
 
 		float GetBottomMargin(View v)
 		{
-			var lp = v.LayoutParameters;
-			var mlp = lp as ViewGroup.MarginLayoutParams;
+			var mlp = v.LayoutParameters as ViewGroup.MarginLayoutParams;
 			if (mlp == null) {
 				return 0;
 			}
@@ -83,8 +81,7 @@ namespace com.dravavan.controls
 
 		float GetLeftMargin(View v)
 		{
-			var lp = v.LayoutParameters;
-			var mlp = lp as ViewGroup.MarginLayoutParams;
+			var mlp = v.LayoutParameters as ViewGroup.MarginLayoutParams;
 			if (mlp == null) {
 				return 0;
 			}
@@ -96,8 +93,8 @@ namespace com.dravavan.controls
 			// This keeps the pinch focus still: the old offset grows by zoom/Scale and the gap
 			// between the half full width and cx is added. With zoom 2, Scale 1, LastX 0, full
 			// width 1000 and cx 300, the margin is 200.
-			var marginLeft = (float)(LastX * zoom / Scale +
-			                      (zoom / Scale - 1) * ((OriginalFullWidth / 2) - (cx)));
+			var marginLeft = LastX * zoom / Scale +
+			                      (zoom / Scale - 1) * ((OriginalFullWidth / 2) - (cx));
 			lp.LeftMargin = (int)marginLeft;
 			Log.Info("ViewScaler", "Adjusting left margin to {0}", lp.LeftMargin);
 		}
@@ -106,15 +103,14 @@ namespace com.dravavan.controls
 		{
 			// This is the vertical form of the same rule, measured from cy to the bottom of the
 			// original height.
-			var marginBottom = (float)((zoom / Scale - 1) * (OriginalHeight - cy) + zoom / Scale * LastY);
+			var marginBottom = (zoom / Scale - 1) * (OriginalHeight - cy) + zoom / Scale * LastY;
 			lp.BottomMargin = -(int)marginBottom;
 			Log.Info("ViewScaler", "Adjusting bottom margin to {0}", lp.BottomMargin);
 		}
 
 		void AdjustPositionToScaleCenter(View v, float zoom, float cx, float cy)
 		{
-			var lp = v.LayoutParameters;
-			var mlp = lp as ViewGroup.MarginLayoutParams;
+			var mlp = v.LayoutParameters as ViewGroup.MarginLayoutParams;
 
 
 			if (mlp != null) {

@@ -31,7 +31,7 @@ namespace com.dravavan.menu
 					button.Enabled = value;
 					button.SetAlpha (alpha);
 					if (button.Flag != null) {
-						((View)button.Flag).Background.SetAlpha (alpha);
+						button.Flag.Background.SetAlpha (alpha);
 					}
 					if (button.Line != null) {
 						button.Line.Background.SetAlpha (alpha);
@@ -117,9 +117,6 @@ namespace com.dravavan.menu
 		protected override void OnLayout (bool changed, int l, int t, int r, int b)
 		{
 			base.OnLayout (changed, l, t, r, b);
-			foreach (PopupButton button in Buttons) {
-				var lp = button.LayoutParameters;
-			}
 		}
 
 		protected RelativeLayout.LayoutParams ResizeControl (RelativeLayout.LayoutParams lp, float fullW, float fullH, float fractionW, float fractionH)
