@@ -226,9 +226,9 @@ namespace com.dravavan.controls
         /// </summary>
         public static Animation GetAnimationByResource(Context context, int resId, int delay = 0)
         {
-            var in_ = AnimationUtils.LoadAnimation(context, resId);
-            in_.StartOffset = delay;
-            return in_;
+            var animation = AnimationUtils.LoadAnimation(context, resId);
+            animation.StartOffset = delay;
+            return animation;
         }
     }
 }

@@ -42,9 +42,9 @@ namespace com.dravavan.controls
         /// </summary>
         void Init()
         {
-            using (var _StreamReader = this.Context.Resources.OpenRawResource(ResourceId))
+            using (var stream = this.Context.Resources.OpenRawResource(ResourceId))
             {
-                TheMovie = Movie.DecodeStream(_StreamReader);
+                TheMovie = Movie.DecodeStream(stream);
             }
 
             BackBuffer = Bitmap.CreateBitmap(

@@ -135,9 +135,9 @@ namespace com.dravavan.controls
         public void SlideOut(Action<PopupInfoFrame> callback)
         {
             ClearAnimation();
-            var dd = GetSlideOutAnimation(Context);
-            dd.AnimationEnd += (sender, args) => callback(this);
-            StartAnimation(dd);
+            var slide = GetSlideOutAnimation(Context);
+            slide.AnimationEnd += (sender, args) => callback(this);
+            StartAnimation(slide);
         }
 
         public bool IsAnimating()

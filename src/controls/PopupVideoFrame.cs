@@ -196,8 +196,8 @@ namespace com.dravavan.controls
 
             private void ShowInfoPopup()
             {
-                var textView = StringResolver.InfoTitleForVideo(ParentActivity, VideoResourceId);
-                var textViewBody = StringResolver.InfoTextFormattedForVideo(ParentActivity, VideoResourceId);
+                var title = StringResolver.InfoTitleForVideo(ParentActivity, VideoResourceId);
+                var body = StringResolver.InfoTextFormattedForVideo(ParentActivity, VideoResourceId);
                 var footnoteResId = StringResolver.InfoFootNoteForVideo(ParentActivity, VideoResourceId);
                 lock (_mutex)
                 {
@@ -205,7 +205,7 @@ namespace com.dravavan.controls
                     {
                         // Built on first show and added to the activity's frame rather than to
                         // this layout.
-                        InfoPopup = new PopupInfoFrame(ParentActivity, this, textView, textViewBody, footnoteResId, DesignWidth, DesignHeight, IsDip);
+                        InfoPopup = new PopupInfoFrame(ParentActivity, this, title, body, footnoteResId, DesignWidth, DesignHeight, IsDip);
                         this.TargetParentLayout.AddView(InfoPopup);
                     }
                     else

@@ -138,9 +138,9 @@ namespace com.dravavan.menu
 
 			// The remeasure action set up by AddConfiguredView is wrapped, so every remeasure also
 			// applies the square height-based size.
-			var a = RemeasureActions [v];
+			var remeasure = RemeasureActions [v];
 			RemeasureActions [v] = (w, h) => {
-				var lp = a (w, h);
+				var lp = remeasure (w, h);
 				return ResizeControl (lp, w, h, config.WidthFraction, config.WidthFraction);
 			};
 
@@ -166,9 +166,9 @@ namespace com.dravavan.menu
 				}, false);
 			
 			// extra modification function to resize text
-			var a = RemeasureActions [flag];
+			var remeasure = RemeasureActions [flag];
 			RemeasureActions [flag] = (w, h) => {
-				var lp = a (w, h);
+				var lp = remeasure (w, h);
 				flag.TextSize = lp.Height * 0.4f;
 				return ResizeControl (lp, w, h, config.WidthFraction * config.FlagWidthHeightRatio, config.WidthFraction);
 			};
@@ -195,16 +195,16 @@ namespace com.dravavan.menu
 			var config = button.Config;
 			int lineHeight = 1;
 			var topMarginFraction = config.FractionY;
-            var distFracX = config.WidthFraction / 2;
+            var halfButtonFraction = config.WidthFraction / 2;
 			// The line sits at the vertical centre of the button: its bottom margin is 1 minus
 			// (FractionY + half the button size), times the height.
-			int topMargin = (int)((fullH * (1.0f-(topMarginFraction + distFracX))));
+			int bottomMargin = (int)((fullH * (1.0f-(topMarginFraction + halfButtonFraction))));
 			int lineMarginFromCenter = (int)(fullH * config.DistFromCenterFractionRatioLine);
 			// Abs keeps the width positive when the button lies closer to the centre than the
 			// line's start.
 			int lineWidth = Math.Abs((int)((fullH * (config.DistFromCenterFractionRatioButton - config.DistFromCenterFractionRatioLine))));
 			var p = new RelativeLayout.LayoutParams(lineWidth, lineHeight);
-			p.BottomMargin = topMargin;
+			p.BottomMargin = bottomMargin;
 			// A negative distance puts the line on the left, using a right margin; a positive
 			// distance puts it on the right, using a left margin.
 			p.RightMargin = (lineMarginFromCenter < 0) ? -lineMarginFromCenter : 0;

@@ -49,24 +49,24 @@ namespace com.dravavan.menu
 			string nameSuffix = (id == 0) ? prefix : $"{prefix}_{id}";
 			// A null or empty language means the current app language.
 			string lang = string.IsNullOrEmpty(language) ? AppLanguage.CurrentLanguage : language;
-			string resId = $"{nameSuffix}_{lang.ToLower()}";
-			return StringResourceByName(context, resId);
+			string resName = $"{nameSuffix}_{lang.ToLower()}";
+			return StringResourceByName(context, resName);
 		}
 
 		public static ICharSequence StringFormattedForPrefixAndLanguage(Context context, string prefix, string language, int id = 0)
 		{
 			string nameSuffix = (id == 0) ? prefix : $"{prefix}_{id}";
 			string lang = string.IsNullOrEmpty(language) ? AppLanguage.CurrentLanguage : language;
-			string resId = $"{nameSuffix}_{lang.ToLower()}";
-			return StringFormattedResourceByName(context, resId);
+			string resName = $"{nameSuffix}_{lang.ToLower()}";
+			return StringFormattedResourceByName(context, resName);
 		}
 
 		public static int StringResIdForPrefixAndLanguage(Context context, string prefix, string language, int id = 0)
 		{
 			string nameSuffix = (id == 0) ? prefix : $"{prefix}_{id}";
 			string lang = string.IsNullOrEmpty(language) ? AppLanguage.CurrentLanguage : language;
-			string resId = $"{nameSuffix}_{lang.ToLower()}";
-			return StringResourceIdByName(context, resId);
+			string resName = $"{nameSuffix}_{lang.ToLower()}";
+			return StringResourceIdByName(context, resName);
 		}
 			
 		public static ICharSequence StringFormattedResourceByName (Context context, string s, string prefix = "infobase_")
