@@ -51,7 +51,7 @@ namespace Android.Views.Animations {
 				if (v.Animation != this)
 					return;
 				started = true;
-				AnimationStart?.Invoke (this, new AnimationStartEventArgs (this));
+				AnimationStart?.Invoke (this, new AnimationStartEventArgs ());
 				Looper.Main.Post (() => {
 					if (v.Animation == this)
 						Finish ();
@@ -68,23 +68,13 @@ namespace Android.Views.Animations {
 			HasEnded = true;
 			if (view.Animation == this)
 				view.Animation = null;
-			AnimationEnd?.Invoke (this, new AnimationEndEventArgs (this));
+			AnimationEnd?.Invoke (this, new AnimationEndEventArgs ());
 		}
 
 		public class AnimationStartEventArgs : EventArgs {
-			public AnimationStartEventArgs (Animation animation) {
-				Animation = animation;
-			}
-
-			public Animation Animation { get; }
 		}
 
 		public class AnimationEndEventArgs : EventArgs {
-			public AnimationEndEventArgs (Animation animation) {
-				Animation = animation;
-			}
-
-			public Animation Animation { get; }
 		}
 	}
 

@@ -88,7 +88,7 @@ namespace Android.Media {
 					Prepared?.Invoke (this, EventArgs.Empty);
 				} else {
 					Now = State.Error;
-					Error?.Invoke (this, new ErrorEventArgs (false, this, MediaError.Unknown, -1007));
+					Error?.Invoke (this, new ErrorEventArgs (MediaError.Unknown, -1007));
 				}
 			});
 		}
@@ -198,13 +198,9 @@ namespace Android.Media {
 		}
 
 		public class ErrorEventArgs : EventArgs {
-			public ErrorEventArgs (bool handled, MediaPlayer mp, MediaError what, int extra) {
-				(Handled, Mp, What, Extra) = (handled, mp, what, extra);
+			public ErrorEventArgs (MediaError what, int extra) {
+				(What, Extra) = (what, extra);
 			}
-
-			public bool Handled { get; set; }
-
-			public MediaPlayer Mp { get; }
 
 			public MediaError What { get; }
 

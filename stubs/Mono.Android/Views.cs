@@ -212,18 +212,15 @@ namespace Android.Views {
 		/// </summary>
 		internal void Tap () {
 			foreach (var action in new[] { MotionEventActions.Down, MotionEventActions.Up })
-				Touch?.Invoke (this, new TouchEventArgs (true, new MotionEvent (action, 0, (Width / 2f, Height / 2f))));
+				Touch?.Invoke (this, new TouchEventArgs (new MotionEvent (action, 0, (Width / 2f, Height / 2f))));
 			if (Enabled)
 				Click?.Invoke (this, EventArgs.Empty);
 		}
 
 		public class TouchEventArgs : EventArgs {
-			public TouchEventArgs (bool handled, MotionEvent e) {
-				Handled = handled;
+			public TouchEventArgs (MotionEvent e) {
 				Event = e;
 			}
-
-			public bool Handled { get; set; }
 
 			public MotionEvent Event { get; }
 		}

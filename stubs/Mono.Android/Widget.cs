@@ -146,18 +146,16 @@ namespace Android.Widget {
 
 		public int Progress {
 			get => progress;
-			set => SetProgress (value, false);
-		}
-
-		internal void SetProgress (int value, bool fromUser) {
-			value = Math.Clamp (value, 0, Max);
-			if (value != progress) {
-				progress = value;
-				OnProgressChanged (fromUser);
+			set {
+				value = Math.Clamp (value, 0, Max);
+				if (value != progress) {
+					progress = value;
+					OnProgressChanged ();
+				}
 			}
 		}
 
-		internal virtual void OnProgressChanged (bool fromUser) {
+		internal virtual void OnProgressChanged () {
 		}
 	}
 
@@ -169,36 +167,22 @@ namespace Android.Widget {
 		public event EventHandler<StartTrackingTouchEventArgs> StartTrackingTouch;
 		public event EventHandler<StopTrackingTouchEventArgs> StopTrackingTouch;
 
-		internal override void OnProgressChanged (bool fromUser) =>
-			ProgressChanged?.Invoke (this, new ProgressChangedEventArgs (this, Progress, fromUser));
+		internal override void OnProgressChanged () =>
+			ProgressChanged?.Invoke (this, new ProgressChangedEventArgs ());
 
 		/// <summary>
 		/// The user drags the thumb to percent of the bar.
 		/// </summary>
 		internal void Drag (int percent) {
-			StartTrackingTouch?.Invoke (this, new StartTrackingTouchEventArgs (this));
-			SetProgress (percent * Max / 100, true);
+			StartTrackingTouch?.Invoke (this, new StartTrackingTouchEventArgs ());
+			Progress = percent * Max / 100;
 			StopTrackingTouch?.Invoke (this, new StopTrackingTouchEventArgs (this));
 		}
 
 		public class ProgressChangedEventArgs : EventArgs {
-			public ProgressChangedEventArgs (SeekBar seekBar, int progress, bool fromUser) {
-				(SeekBar, Progress, FromUser) = (seekBar, progress, fromUser);
-			}
-
-			public SeekBar SeekBar { get; }
-
-			public int Progress { get; }
-
-			public bool FromUser { get; }
 		}
 
 		public class StartTrackingTouchEventArgs : EventArgs {
-			public StartTrackingTouchEventArgs (SeekBar seekBar) {
-				SeekBar = seekBar;
-			}
-
-			public SeekBar SeekBar { get; }
 		}
 
 		public class StopTrackingTouchEventArgs : EventArgs {
