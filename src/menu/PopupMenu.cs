@@ -114,11 +114,6 @@ namespace com.dravavan.menu
 
 		public List<PopupButton> Buttons { get; set; }
 
-		protected override void OnLayout (bool changed, int l, int t, int r, int b)
-		{
-			base.OnLayout (changed, l, t, r, b);
-		}
-
 		protected RelativeLayout.LayoutParams ResizeControl (RelativeLayout.LayoutParams lp, float fullW, float fullH, float fractionW, float fractionH)
 		{
 			int h = (int)(fullH * fractionH);
